@@ -1,0 +1,111 @@
+-- The program's database. Created from this file, with its seed rows, when the file named in
+-- App.config does not exist.
+
+-- Word lists for the dialogs' choices; SystemType 3 is this station program. Units use the unit
+-- itself as code, so a grid shows it even where a combo column cannot map code to name (Mono).
+CREATE TABLE WordBank (
+    WordType TEXT NOT NULL,
+    WordCode TEXT NOT NULL,
+    WordName TEXT NOT NULL,
+    SystemType INTEGER NOT NULL,
+    SortNo INTEGER NOT NULL
+);
+
+-- Texts of the forms in each language: a control, column or menu item of the form by its name,
+-- the form itself by the form's name, or a message key such as W0172.
+CREATE TABLE Language (
+    FormName TEXT NOT NULL,
+    ControlName TEXT NOT NULL,
+    Language TEXT NOT NULL,
+    ControlText TEXT NOT NULL
+);
+
+CREATE TABLE Materials (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    PartNo TEXT NOT NULL UNIQUE,
+    PartName TEXT NOT NULL DEFAULT '',
+    PartNameA TEXT NOT NULL DEFAULT '',
+    PartClass TEXT NOT NULL DEFAULT '',
+    Units TEXT NOT NULL DEFAULT '',
+    UnitBagWeight REAL NOT NULL DEFAULT 0,
+    UnitBarcodeWeight REAL NOT NULL DEFAULT 0,
+    BarcodeFormat TEXT NOT NULL DEFAULT '',
+    UsefulLife INTEGER NOT NULL DEFAULT 0,
+    Notes TEXT NOT NULL DEFAULT '',
+    ValidFlag BOOLEAN NOT NULL DEFAULT 1
+);
+
+-- The buckets of each machine and the material each holds ('' for none).
+CREATE TABLE Buckets (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    MachineID TEXT NOT NULL,
+    BucketNo TEXT NOT NULL,
+    PartNo TEXT NOT NULL DEFAULT '',
+    EditTime DATETIME
+);
+
+-- Stock of a material in a bucket.
+CREATE TABLE BucketStocks (
+    MachineID TEXT NOT NULL,
+    BucketNo TEXT NOT NULL,
+    MaterialNo TEXT NOT NULL,
+    Stock REAL NOT NULL DEFAULT 0
+);
+
+-- Formulas and their entries, one an ingredient: MaterialNo dispensed from BucketNo ('' when not
+-- from a bucket), in EntryNo order.
+CREATE TABLE Formulas (
+    GUID TEXT PRIMARY KEY,
+    FormulaCode TEXT NOT NULL,
+    FormulaName TEXT NOT NULL DEFAULT '',
+    FormulaGroupNo TEXT NOT NULL DEFAULT '',
+    FormulaVersion TEXT NOT NULL DEFAULT '',
+    MaterialTotalWeight REAL NOT NULL DEFAULT 0,
+    MachineCode INTEGER NOT NULL DEFAULT 0,
+    Authority TEXT NOT NULL DEFAULT '0',
+    Verified BOOLEAN NOT NULL DEFAULT 0,
+    GUIDA TEXT NOT NULL DEFAULT ''
+);
+CREATE TABLE FormulaEntries (
+    FormulaGUID TEXT NOT NULL,
+    EntryNo INTEGER NOT NULL,
+    BucketNo TEXT NOT NULL DEFAULT '',
+    MaterialNo TEXT NOT NULL,
+    MaterialWeight REAL NOT NULL DEFAULT 0,
+    MachineCode INTEGER NOT NULL DEFAULT 0,
+    ChannelNo INTEGER NOT NULL DEFAULT 0,
+    Speed2 REAL NOT NULL DEFAULT 0,
+    Speed3 REAL NOT NULL DEFAULT 0,
+    Inching REAL NOT NULL DEFAULT 0,
+    DropDiff REAL NOT NULL DEFAULT 0,
+    Tolerance REAL NOT NULL DEFAULT 0
+);
+
+-- Users of the sign-in stand-in, and the rights (AuthNo) of each group on each menu.
+CREATE TABLE Users (
+    UserName TEXT PRIMARY KEY COLLATE NOCASE,
+    GroupNo TEXT NOT NULL
+);
+CREATE TABLE GroupAuth (
+    GroupNo TEXT NOT NULL,
+    MenuNo TEXT NOT NULL,
+    AuthNo TEXT NOT NULL
+);
+
+INSERT INTO WordBank VALUES
+    ('Units', 'g', 'g', 3, 1), ('Units', 'kg', 'kg', 3, 2), ('Units', 'pcs', 'pcs', 3, 3),
+    ('DateRange', '1', '今天', 3, 1), ('DateRange', '3', '近3天', 3, 2), ('DateRange', '7', '近7天', 3, 3),
+    ('DateRange', '30', '近30天', 3, 4),
+    ('Authority', '0', '一般配方', 3, 1), ('Authority', '1', 'A级配方', 3, 2);
+
+INSERT INTO Buckets (MachineID, BucketNo) VALUES
+    ('1', 'B01'), ('1', 'B02'), ('1', 'B03'), ('1', 'B04'), ('1', 'B05'),
+    ('1', 'B06'), ('1', 'B07'), ('1', 'B08'), ('1', 'B09'), ('1', 'B10');
+
+INSERT INTO Users VALUES
+    ('a1', 'A'), ('level1', 'LEVEL-1'), ('manager', 'MANAGER'), ('admin', 'ADMIN'),
+    ('default', 'DEFAULT'), ('operator', 'OPERATOR'), ('DEMOUSER', 'OPERATOR'), ('SAMPLEUSER', 'OPERATOR');
+
+-- FD: may see a formula's entries when adding a work order (M010).
+INSERT INTO GroupAuth VALUES
+    ('MANAGER', 'M010', 'FD'), ('ADMIN', 'M010', 'FD'), ('A', 'M010', 'FD');
