@@ -23,10 +23,11 @@ namespace AutoScale
             ReadSettings();
             Application.EnableVisualStyles();
             new UserAuthority.BLL.B_Api().Login();
+            new BLL.Forms.B_AppConfig().GetAppConfigList();
             Form dialog = args.Length > 0 ? OpenDialog(args) : null;
             if (dialog == null)
             {
-                Console.Error.WriteLine("usage: AutoScale.exe frm_MaterialAndBucket");
+                Console.Error.WriteLine("usage: AutoScale.exe frm_MaterialAndBucket|frm_PrintBarcode");
                 return 1;
             }
             Application.Run(dialog);
@@ -60,6 +61,7 @@ namespace AutoScale
             switch (args[0])
             {
                 case "frm_MaterialAndBucket": return new Forms.frm_MaterialAndBucket();
+                case "frm_PrintBarcode": return new Forms.frm_PrintBarcode();
             }
             return null;
         }

@@ -81,6 +81,39 @@ CREATE TABLE FormulaEntries (
     Tolerance REAL NOT NULL DEFAULT 0
 );
 
+-- Work orders: FormulaGUIDA is the formula A that goes with FormulaGUID; Authority is the level of
+-- formula the order was made from ('0' or '1').
+CREATE TABLE WorkOrders (
+    WorkOrderNo TEXT PRIMARY KEY,
+    FormDate2 DATETIME,
+    ProductNo TEXT NOT NULL DEFAULT '',
+    FormulaGUID TEXT NOT NULL DEFAULT '',
+    FormulaGUIDA TEXT NOT NULL DEFAULT '',
+    OrderBatchNum INTEGER NOT NULL DEFAULT 0,
+    OrderWeight REAL NOT NULL DEFAULT 0,
+    MachineID TEXT NOT NULL DEFAULT '',
+    MachineCode INTEGER NOT NULL DEFAULT 0,
+    CusWorkOrderNo TEXT NOT NULL DEFAULT '',
+    Authority TEXT NOT NULL DEFAULT '0',
+    Finished BOOLEAN NOT NULL DEFAULT 0
+);
+
+-- One weighed batch of a work order and the barcode of its label. The scale lines write these;
+-- this program only reads them.
+CREATE TABLE WeighingRecords (
+    Barcode TEXT NOT NULL,
+    WorkOrderNo TEXT NOT NULL,
+    Batch INTEGER NOT NULL,
+    BatchWeight REAL NOT NULL DEFAULT 0,
+    WeighingTime DATETIME NOT NULL
+);
+
+-- Settings kept in the database (SysteSetting): Y/N flags and the factory code.
+CREATE TABLE AppConfig (
+    ConfigKey TEXT PRIMARY KEY,
+    ConfigValue TEXT NOT NULL
+);
+
 -- Users of the sign-in stand-in, and the rights (AuthNo) of each group on each menu.
 CREATE TABLE Users (
     UserName TEXT PRIMARY KEY COLLATE NOCASE,
@@ -97,6 +130,8 @@ INSERT INTO WordBank VALUES
     ('DateRange', '1', '今天', 3, 1), ('DateRange', '3', '近3天', 3, 2), ('DateRange', '7', '近7天', 3, 3),
     ('DateRange', '30', '近30天', 3, 4),
     ('Authority', '0', '一般配方', 3, 1), ('Authority', '1', 'A级配方', 3, 2);
+
+INSERT INTO AppConfig VALUES ('CreateBarcode', 'N'), ('FactoryCode', ''), ('Drop', 'N');
 
 INSERT INTO Buckets (MachineID, BucketNo) VALUES
     ('1', 'B01'), ('1', 'B02'), ('1', 'B03'), ('1', 'B04'), ('1', 'B05'),
