@@ -101,6 +101,7 @@ namespace AutoScale.Tests
 
         static void Print(frm_PrintBarcode form, string workOrderNo, string copies)
         {
+            Shown(form);
             Ui.Field<ComboBox>(form, "cbDateRange").SelectedValue = "30";
             Shown(form);
             DataGridView grid = Ui.Field<DataGridView>(form, "dgvWeighing");
