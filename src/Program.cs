@@ -8,7 +8,7 @@ namespace AutoScale
     /// <summary>
     /// The start. Where WPF runs, App starts as before. Under Mono, which has no WPF, it does the main
     /// window's part for the dialogs: reads the settings they use, signs in, loads the AppConfig table
-    /// and opens the dialog named on the command line.
+    /// and opens the dialog named on the command line, modal as the main window opens it.
     /// </summary>
     public static class Program
     {
@@ -27,10 +27,10 @@ namespace AutoScale
             Form dialog = args.Length > 0 ? OpenDialog(args) : null;
             if (dialog == null)
             {
-                Console.Error.WriteLine("usage: AutoScale.exe frm_MaterialAndBucket|frm_PrintBarcode");
+                Console.Error.WriteLine("usage: AutoScale.exe frm_MaterialAndBucket|frm_PrintBarcode|frm_WorkOrderAdd|frm_WorkOrderAdd_B|frm_WorkOrderFormula_B WorkOrderNo [Authority]");
                 return 1;
             }
-            Application.Run(dialog);
+            dialog.ShowDialog();
             return 0;
         }
 
@@ -62,6 +62,9 @@ namespace AutoScale
             {
                 case "frm_MaterialAndBucket": return new Forms.frm_MaterialAndBucket();
                 case "frm_PrintBarcode": return new Forms.frm_PrintBarcode();
+                case "frm_WorkOrderAdd": return new Forms.frm_WorkOrderAdd();
+                case "frm_WorkOrderAdd_B": return new Forms.frm_WorkOrderAdd_B();
+                case "frm_WorkOrderFormula_B": return new Forms.frm_WorkOrderFormula_B(args[1], args.Length > 2 ? args[2] : "");
             }
             return null;
         }

@@ -52,8 +52,15 @@ CREATE TABLE BucketStocks (
     Stock REAL NOT NULL DEFAULT 0
 );
 
+-- Formula groups, each of one authority ('0', or '1' for A-level formulas).
+CREATE TABLE FormulaGroups (
+    GroupNo TEXT NOT NULL,
+    Authority TEXT NOT NULL DEFAULT '0'
+);
+
 -- Formulas and their entries, one an ingredient: MaterialNo dispensed from BucketNo ('' when not
--- from a bucket), in EntryNo order.
+-- from a bucket), in EntryNo order. A formula's Authority is '0' or '1' (A-level); Verified marks
+-- one that passed verification; GUIDA links the formula A that goes with it.
 CREATE TABLE Formulas (
     GUID TEXT PRIMARY KEY,
     FormulaCode TEXT NOT NULL,

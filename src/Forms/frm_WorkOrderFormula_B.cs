@@ -21,7 +21,7 @@ namespace AutoScale.Forms
             try
             {
                 // Runs before the machine check, which hides DropDiff whatever this sets.
-                if (AutoScale.Business.Common.SystemClass.SysteSetting.Drop) DropDiff.Visible = true;
+                if (global::AutoScale.Business.Common.SystemClass.SysteSetting.Drop) DropDiff.Visible = true;
                 else DropDiff.Visible = false;
 
                 SetLanguage();                
