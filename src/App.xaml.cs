@@ -90,7 +90,7 @@ namespace AutoScale
                         //ManualScaleConfig,多盘人工配料参数，各参数配置如下：{是否开启多盘Y/N}{-}{盘数1/2/3..}{-}{入口锁定0/1}{-}{出口锁定0/1}{-}{秤类型0/1/2/3}{-}{秤通信方式0/1}
                         Common.Mtd.ManualScaleConfig = ConfigurationManager.AppSettings["ManualScaleConfig"].ToString();
                         // Six '-' separated parts are expected. For example, "1-2-0-1-1-0" gives
-                        // MSBucket true, MSBucketNum 2, MSDischargeLock false, MSEntryLock true,
+                        // MSBucket true, MSBucketNum 2, MSEntryLock false, MSDischargeLock true,
                         // MSScaleType 1 and MSCommunicationType 0. Fewer parts throw, and the
                         // inner catch shows a message while startup goes on with the fields set so
                         // far.
@@ -99,10 +99,10 @@ namespace AutoScale
                         {
                             Common.Mtd.MSBucket = I_ManualScaleConfigList[0] == "1";
                             Common.Mtd.MSBucketNum = Convert.ToInt32(I_ManualScaleConfigList[1]);
-                            // Part 2 sets the discharge lock and part 3 sets the entry lock, in
+                            // Part 2 sets the entry lock and part 3 sets the discharge lock, in
                             // that order.
-                            Common.Mtd.MSDischargeLock = I_ManualScaleConfigList[2] == "1";
-                            Common.Mtd.MSEntryLock = I_ManualScaleConfigList[3] == "1";
+                            Common.Mtd.MSEntryLock = I_ManualScaleConfigList[2] == "1";
+                            Common.Mtd.MSDischargeLock = I_ManualScaleConfigList[3] == "1";
                             Common.Mtd.MSScaleType = Convert.ToInt32(I_ManualScaleConfigList[4]);
                             Common.Mtd.MSCommunicationType = Convert.ToInt32(I_ManualScaleConfigList[5]);
                         }

@@ -1,8 +1,6 @@
 using AutoScale.Business.Common.SystemClass;
 using AutoScale.Forms;
 using AutoScale.Forms.Classes.Class1;
-using AutoScale.Forms.Classes.Class1.Keyboard;
-using AutoScale.Forms.frmTemplates.FrmTemp;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -14,7 +12,6 @@ using AutoScale.Forms.ReportsForms;
 using AutoScale.Model;
 using DBDataClear;
 using UserAuthority.Model;
-using AutoScale.Common;
 using System.Windows.Threading;
 using System.Diagnostics;
 using System.Windows.Controls.Primitives;
@@ -501,8 +498,8 @@ namespace AutoScale
                             // instead of starting a second shell.
                             if (IsExistExplorer)//if explorer is running, press the Windows key
                             {
-                                AutoScale.Forms.Classes.Class1.KeyboardSend.KeyDown(Forms.Keys.LWin);
-                                AutoScale.Forms.Classes.Class1.KeyboardSend.KeyUp(Forms.Keys.LWin);
+                                AutoScale.Forms.Classes.Class1.KeyboardSend.KeyDown(System.Windows.Forms.Keys.LWin);
+                                AutoScale.Forms.Classes.Class1.KeyboardSend.KeyUp(System.Windows.Forms.Keys.LWin);
                             }
                             else//turn on the open explorer batch file.
                                 new Common.Mtd().CmdExecute(Common.Mtd.OpenExplorer);                           

@@ -1,6 +1,6 @@
 // Stand-in for UserAuthority, the maker's sign-in service (users, groups, rights and their screens),
 // which cannot be had here. Users and rights come from the Users and GroupAuth tables of the
-// program's database; sign-in asks only for a user name.
+// program's database; sign-in asks only for a user name. The user screens are empty dialogs.
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -69,6 +69,15 @@ namespace UserAuthority.BLL
         }
 
         /// <summary>
+        /// The main window's menu item of that name, or null.
+        /// </summary>
+        public System.Windows.Controls.MenuItem GetMenu(string menuNo)
+        {
+            System.Windows.Window main = System.Windows.Application.Current == null ? null : System.Windows.Application.Current.MainWindow;
+            return main == null ? null : main.FindName(menuNo) as System.Windows.Controls.MenuItem;
+        }
+
+        /// <summary>
         /// The signed-in group's rights on one menu.
         /// </summary>
         public List<AuthModel> GetAuthByMenuNo(string menuNo)
@@ -79,4 +88,18 @@ namespace UserAuthority.BLL
             return list;
         }
     }
+}
+
+namespace UserAuthority
+{
+    public class frm_UserChangePassword : Form { public frm_UserChangePassword() { Text = "Change Password"; } }
+}
+
+namespace UserAuthority.FormsStyle2
+{
+    public class frm_UserGroup : Form { public frm_UserGroup() { Text = "User Groups"; } }
+    public class frm_GroupAuthUserWinform : Form { public frm_GroupAuthUserWinform() { Text = "Group Rights"; } }
+    public class frm_User : Form { public frm_User() { Text = "Users"; } }
+    public class frm_UserGroupMapping : Form { public frm_UserGroupMapping() { Text = "User Group Mapping"; } }
+    public class frm_UserFingerManage : Form { public frm_UserFingerManage() { Text = "Fingerprints"; } }
 }

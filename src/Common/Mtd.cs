@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Text.RegularExpressions;
 
 namespace Common
@@ -46,6 +49,41 @@ namespace Common
         public static bool ShowFormulaName;
         public static bool isAutoCheckScale;
         public static decimal AutoCheckScaleTolerance;
+
+        /// <summary>Command lines for CmdExecute: the shell, the import folder and the network connections.</summary>
+        public static string CloseExplorer = "taskkill /f /im explorer.exe";
+        public static string OpenExplorer = "start explorer.exe";
+        public static string OpenFile { get { return "start explorer.exe \"" + ImportPath + "\""; } }
+        public static string NetConnections = "start ncpa.cpl";
+
+        /// <summary>Logs older than this many days are removed by ClearLogs.</summary>
+        public const int LogKeepDays = 30;
+
+        /// <summary>
+        /// Removes the log files that Log wrote more than LogKeepDays days ago.
+        /// </summary>
+        public void ClearLogs()
+        {
+            if (!Directory.Exists(Log.LogFolder)) return;
+            foreach (string file in Directory.GetFiles(Log.LogFolder, "*.txt", SearchOption.AllDirectories))
+            {
+                if (File.GetLastWriteTime(file) < DateTime.Now.AddDays(-LogKeepDays)) File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Runs a command line in the Windows command interpreter and waits for it.
+        /// </summary>
+        public void CmdExecute(string command)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("cmd.exe", "/c " + command) { UseShellExecute = false, CreateNoWindow = true };
+            using (Process process = Process.Start(info)) process.WaitForExit();
+        }
+
+        public bool IsExistProcess(string processName)
+        {
+            return Process.GetProcessesByName(processName).Length > 0;
+        }
 
         /// <summary>
         /// True for a positive whole number such as a batch count: "12" is one, "0", "-3", "1.5" and "" are not.
