@@ -33,11 +33,6 @@ namespace AutoScale.Forms
         public event SaveParamsEventArgs SaveParams;
 
         public frm_MachineVATParameters() : base("Machine VAT Parameters") { }
-
-        protected void OnSaveParams(MachineVATParametersModel parameters)
-        {
-            if (SaveParams != null) SaveParams(parameters);
-        }
     }
 }
 
