@@ -2,7 +2,7 @@
 -- App.config does not exist.
 
 -- Word lists for the dialogs' choices; SystemType 3 is this station program. Units use the unit
--- itself as code, so a grid shows it even where a combo column cannot map code to name (Mono).
+-- itself as code.
 CREATE TABLE WordBank (
     WordType TEXT NOT NULL,
     WordCode TEXT NOT NULL,

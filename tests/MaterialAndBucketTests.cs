@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AutoScale.BLL;
 using AutoScale.Forms;
@@ -28,10 +30,22 @@ namespace AutoScale.Tests
 
         static void Click(Form form, string menuItem) { Ui.Field<ToolStripMenuItem>(form, menuItem).PerformClick(); }
 
-        static void Select(DataGridView grid, int row)
+        /// <summary>A right-click on a cell of the row, through the grid's own mouse handling.</summary>
+        static void RightClick(DataGridView grid, int row)
         {
-            grid.ClearSelection();
-            grid.Rows[row].Selected = true;
+            Rectangle cell = grid.GetCellDisplayRectangle(1, row, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Picks an item in the drop-down of a bucket's material cell, as a user does.</summary>
+        static void Choose(DataGridView grid, int row, int item)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells["cbPartNo"];
+            grid.BeginEdit(true);
+            ((ComboBox)grid.EditingControl).SelectedIndex = item;
+            grid.EndEdit();
         }
 
         [Fact]
@@ -104,14 +118,14 @@ namespace AutoScale.Tests
             {
                 form.Show();
                 var grid = Grid(form, "dgvPN");
-                Select(grid, 0);
+                RightClick(grid, 0);
                 Click(form, "tsmDelete");
-                Select(grid, 1);
+                RightClick(grid, 1);
                 Click(form, "tsmDelete");
                 Assert.Equal(new[] { "执行失败!", "执行失败!" }, dialogs.Messages);
                 Assert.Equal(3, grid.Rows.Count);
 
-                Select(grid, 2);
+                RightClick(grid, 2);
                 Click(form, "tsmDelete");
                 Click(form, "tsmSave");
                 Assert.Equal(new[] { "M001", "M002" }, new BLL.Forms.B_MaterialAndBucket().GetMaterials().AsEnumerable().Select(r => r.Field<string>("PartNo")));
@@ -141,21 +155,28 @@ namespace AutoScale.Tests
         }
 
         [Fact]
-        public void BucketSaveRefusesAMaterialInTwoBuckets()
+        public void BucketSaveStoresTheChosenPartNoAndRefusesAMaterialInTwoBuckets()
         {
             AddMaterial("M001", "Sulfur");
+            AddMaterial("M002", "Zinc");
+            DbHelper.Execute("UPDATE Buckets SET PartNo='M001' WHERE BucketNo='B01'");
             using (var form = new frm_MaterialAndBucket())
             using (var dialogs = new Dialogs())
             {
                 form.Show();
                 var grid = Grid(form, "dgvBucket");
                 Assert.Equal("B01", grid.Rows[0].Cells["BucketNo"].Value);
-                grid.Rows[0].Cells["cbPartNo"].Value = "M001";
-                grid.Rows[1].Cells["cbPartNo"].Value = "M001";
+                Assert.Equal("Sulfur", grid.Rows[0].Cells["cbPartNo"].FormattedValue);
+                Choose(grid, 3, 1);
                 Click(form, "tsmSaveBucket");
                 Assert.Equal(new[] { "各料桶中有重复料号" }, dialogs.Messages);
+                Assert.Equal(1L, DbHelper.Scalar("SELECT COUNT(*) FROM Buckets WHERE PartNo<>''"));
+
+                Choose(grid, 3, 2);
+                Click(form, "tsmSaveBucket");
+                Assert.Single(dialogs.Messages);
             }
-            Assert.Equal(0L, DbHelper.Scalar("SELECT COUNT(*) FROM Buckets WHERE PartNo<>''"));
+            Assert.Equal("M002", DbHelper.Scalar("SELECT PartNo FROM Buckets WHERE BucketNo='B04'"));
         }
 
         [Fact]
@@ -225,7 +246,7 @@ namespace AutoScale.Tests
                     Assert.Equal("料桶原料配置", Ui.Field<TabPage>(form, "tabPage2").Text);
                     Assert.Equal("Name", Grid(form, "dgvPN").Columns["PartName"].HeaderText);
                     Assert.Equal("Delete", Ui.Field<ToolStripMenuItem>(form, "tsmDelete").Text);
-                    Select(Grid(form, "dgvPN"), 0);
+                    RightClick(Grid(form, "dgvPN"), 0);
                     Click(form, "tsmDelete");
                     Assert.Equal(new[] { "In use" }, dialogs.Messages);
                 }

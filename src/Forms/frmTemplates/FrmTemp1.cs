@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AutoScale.BLL;
@@ -52,6 +54,60 @@ namespace AutoScale.Forms.frmTemplates
                 else if (target is DataGridViewColumn) ((DataGridViewColumn)target).HeaderText = text;
                 else if (target is ToolStripItem) ((ToolStripItem)target).Text = text;
             }
+        }
+
+        /// <summary>
+        /// Mono's DataGridView neither shows a combo-box cell's value by the column's DisplayMember nor
+        /// stores the ValueMember of the item chosen in its drop-down, and on a right-click it selects the
+        /// clicked cell after the form's CellMouseDown handlers have run; under Mono every grid on the
+        /// form gets handlers that do what the grid does on .NET.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                foreach (DataGridView grid in Grids(Controls)) ActAsOnDotNet(grid);
+            base.OnLoad(e);
+        }
+
+        private static IEnumerable<DataGridView> Grids(Control.ControlCollection controls)
+        {
+            return controls.Cast<Control>().SelectMany(c => Grids(c.Controls).Concat(c is DataGridView ? new[] { (DataGridView)c } : new DataGridView[0]));
+        }
+
+        private static void ActAsOnDotNet(DataGridView grid)
+        {
+            ComboBox editor = null;
+            grid.EditingControlShowing += (s, e) => editor = e.Control as ComboBox;
+            grid.CellFormatting += (s, e) =>
+            {
+                DataGridViewComboBoxColumn column = grid.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+                if (e.RowIndex < 0 || column == null || !(column.DataSource is DataTable)) return;
+                foreach (DataRow row in ((DataTable)column.DataSource).Rows)
+                    if (Equals(row[column.ValueMember], e.Value))
+                    {
+                        e.Value = row[column.DisplayMember];
+                        e.FormattingApplied = true;
+                        return;
+                    }
+            };
+            grid.CellEndEdit += (s, e) =>
+            {
+                if (editor != null && editor.SelectedValue != null && grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
+                    grid[e.ColumnIndex, e.RowIndex].Value = editor.SelectedValue;
+                editor = null;
+            };
+            grid.CellMouseDown += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Right) return;
+                List<DataGridViewCell> cells = grid.SelectedCells.Cast<DataGridViewCell>().ToList();
+                List<DataGridViewRow> rows = grid.SelectedRows.Cast<DataGridViewRow>().ToList();
+                grid.BeginInvoke((Action)(() =>
+                {
+                    grid.ClearSelection();
+                    cells.ForEach(c => c.Selected = true);
+                    rows.ForEach(r => r.Selected = true);
+                }));
+            };
         }
     }
 }
