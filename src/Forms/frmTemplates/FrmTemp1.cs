@@ -71,7 +71,11 @@ namespace AutoScale.Forms.frmTemplates
 
         private static IEnumerable<DataGridView> Grids(Control.ControlCollection controls)
         {
-            return controls.Cast<Control>().SelectMany(c => Grids(c.Controls).Concat(c is DataGridView ? new[] { (DataGridView)c } : new DataGridView[0]));
+            foreach (Control control in controls)
+            {
+                if (control is DataGridView) yield return (DataGridView)control;
+                foreach (DataGridView grid in Grids(control.Controls)) yield return grid;
+            }
         }
 
         private static void ActAsOnDotNet(DataGridView grid)
@@ -92,7 +96,7 @@ namespace AutoScale.Forms.frmTemplates
             };
             grid.CellEndEdit += (s, e) =>
             {
-                if (editor != null && editor.SelectedValue != null && grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
+                if (editor != null && editor.SelectedValue != null)
                     grid[e.ColumnIndex, e.RowIndex].Value = editor.SelectedValue;
                 editor = null;
             };
