@@ -173,6 +173,10 @@ namespace AutoScale.Tests
                 Assert.Equal(1L, DbHelper.Scalar("SELECT COUNT(*) FROM Buckets WHERE PartNo<>''"));
 
                 Choose(grid, 3, 2);
+                grid.CurrentCell = grid.Rows[0].Cells["cbPartNo"];
+                grid.BeginEdit(true);
+                grid.EndEdit();
+                Assert.Equal("M001", grid.Rows[0].Cells["cbPartNo"].Value);
                 Click(form, "tsmSaveBucket");
                 Assert.Single(dialogs.Messages);
             }

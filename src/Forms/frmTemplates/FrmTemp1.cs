@@ -58,9 +58,9 @@ namespace AutoScale.Forms.frmTemplates
 
         /// <summary>
         /// Mono's DataGridView neither shows a combo-box cell's value by the column's DisplayMember nor
-        /// stores the ValueMember of the item chosen in its drop-down, and on a right-click it selects the
-        /// clicked cell after the form's CellMouseDown handlers have run; under Mono every grid on the
-        /// form gets handlers that do what the grid does on .NET.
+        /// starts its drop-down on the cell's value and stores the ValueMember of the item chosen there,
+        /// and on a right-click it selects the clicked cell after the form's CellMouseDown handlers have
+        /// run; under Mono every grid on the form gets handlers that do what the grid does on .NET.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -81,7 +81,11 @@ namespace AutoScale.Forms.frmTemplates
         private static void ActAsOnDotNet(DataGridView grid)
         {
             ComboBox editor = null;
-            grid.EditingControlShowing += (s, e) => editor = e.Control as ComboBox;
+            grid.EditingControlShowing += (s, e) =>
+            {
+                editor = e.Control as ComboBox;
+                if (editor != null) editor.SelectedValue = grid.CurrentCell.Value;
+            };
             grid.CellFormatting += (s, e) =>
             {
                 DataGridViewComboBoxColumn column = grid.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
