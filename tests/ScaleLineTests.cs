@@ -72,11 +72,19 @@ namespace AutoScale.Tests
             Assert.NotEqual(true, line.Update("WO9", 5, true));
             Assert.Equal(10, order.Batch);
 
-            // below the total keeps the caller's completion; matching schedule entries follow
+            // below the total keeps the caller's completion and moves the line on; matching
+            // schedule entries follow
             Assert.NotEqual(false, line.Update("WO1", 5, false));
-            Assert.Equal(5, order.Batch);
+            Assert.Equal(10, order.Batch);
+            Assert.Equal(5, order.CurrentBatch);
             Assert.False(order.isComplete);
             Assert.Equal(new[] { 5, 1, 5 }, line.Schedule.Select(s => s.Batch));
+
+            // the next batches, still below the total, do not complete the order
+            Assert.NotEqual(false, line.Update("WO1", 6, false));
+            Assert.False(order.isComplete);
+            Assert.NotEqual(true, line.Update("WO1", 4, true));
+            Assert.Equal(6, order.CurrentBatch);
 
             // at the total completes, whatever the caller says
             Running(line, "WO1", 3, 10);

@@ -8,7 +8,7 @@ namespace AutoScale.Business.CustomModel
         public string WorkOrderNo { get; set; }
         /// <summary>The batch the line is at; reports below it are stale.</summary>
         public int CurrentBatch { get; set; }
-        /// <summary>The batch total, overwritten by each applied report.</summary>
+        /// <summary>The batch total of the order.</summary>
         public int Batch { get; set; }
         public bool isComplete { get; set; }
         /// <summary>Set when the order's formula was changed while it runs.</summary>

@@ -59,9 +59,8 @@ namespace AutoScale.Business.Common.SystemClass
                                 MicroScale.listWorkCommandModels[0].isComplete = true; //下一车配方也等于当前配方，将隐藏计量快
                             }
 
-                            // Batch is overwritten with the reported value, so the next call
-                            // compares against this report.
-                            MicroScale.listWorkCommandModels[0].Batch = Batch;
+                            // The line is now at the reported batch; Batch stays the order's total.
+                            MicroScale.listWorkCommandModels[0].CurrentBatch = Batch;
                             //更新列表
                             for (int i = 0; i < MicroScale.qScaleSchedulingModels.Count; i++)
                             {

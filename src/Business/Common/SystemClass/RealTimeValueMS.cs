@@ -72,9 +72,8 @@ namespace AutoScale.Business.Common.SystemClass
                                 MicroScalePCMS.listWorkCommandModels[0].isComplete = true; //下一车配方也等于当前配方，将隐藏计量快
                             }
 
-                            // From here on, Batch holds the last reported value rather than the
-                            // earlier one.
-                            MicroScalePCMS.listWorkCommandModels[0].Batch = Batch;
+                            // The line is now at the reported batch; Batch stays the order's total.
+                            MicroScalePCMS.listWorkCommandModels[0].CurrentBatch = Batch;
                             //更新列表
                             for (int i = 0; i < MicroScalePCMS.qScaleSchedulingModels.Count; i++)
                             {

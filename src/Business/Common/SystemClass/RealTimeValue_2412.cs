@@ -57,9 +57,8 @@ namespace AutoScale.Business.Common.SystemClass
                                 MicroScale_2412.listWorkCommandModels[0].isComplete = true; //下一车配方也等于当前配方，将隐藏计量快
                             }
 
-                            // Batch now holds the reported value, which the next call compares
-                            // against.
-                            MicroScale_2412.listWorkCommandModels[0].Batch = Batch;
+                            // The line is now at the reported batch; Batch stays the order's total.
+                            MicroScale_2412.listWorkCommandModels[0].CurrentBatch = Batch;
                             //更新列表
                             for (int i = 0; i < MicroScale_2412.qScaleSchedulingModels.Count; i++)
                             {

@@ -69,9 +69,8 @@ namespace AutoScale.Business.Common.SystemClass
                                 MicroScale_2412PCMS.listWorkCommandModels[0].isComplete = true; //下一车配方也等于当前配方，将隐藏计量快
                             }
 
-                            // After this, Batch equals the last report, so a repeated report of
-                            // the same batch forces complete.
-                            MicroScale_2412PCMS.listWorkCommandModels[0].Batch = Batch;
+                            // The line is now at the reported batch; Batch stays the order's total.
+                            MicroScale_2412PCMS.listWorkCommandModels[0].CurrentBatch = Batch;
                             //更新列表
                             for (int i = 0; i < MicroScale_2412PCMS.qScaleSchedulingModels.Count; i++)
                             {
