@@ -79,6 +79,15 @@ namespace AutoScale.Tests
                 Assert.Equal(new[] { "WO1" }, Shown(form));
                 Query(form, "WO", "%");
                 Assert.Empty(Shown(form));
+
+                // a query that fails is shown, and the button can start the next one
+                DbHelper.Execute("ALTER TABLE WeighingRecords RENAME TO WeighingRecordsGone");
+                using (var dialogs = new Dialogs())
+                {
+                    Query(form, "", "");
+                    Shown(form);
+                    Assert.Contains(dialogs.Messages, m => m.Contains("WeighingRecords"));
+                }
             }
         }
 

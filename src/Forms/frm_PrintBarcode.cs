@@ -52,8 +52,8 @@ namespace AutoScale.Forms
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            // Stays disabled until the grid is rebound on the UI thread, which keeps queries from
-            // overlapping.
+            // Stays disabled until the grid is rebound on the UI thread, or the query fails, which
+            // keeps queries from overlapping.
             btnQuery.Enabled = false;
             Task curTask = new Task(() =>
             {
@@ -96,6 +96,7 @@ namespace AutoScale.Forms
                 {
                     MessageBox.Show(ex.Message);
                     Common.Log.GetIns().WriteErrorLog(ex, Common.Log.LogType.Error);
+                    btnQuery.Invoke((Action)(() => btnQuery.Enabled = true));
                 }
             });
             curTask.Start();
