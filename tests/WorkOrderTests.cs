@@ -205,6 +205,7 @@ namespace AutoScale.Tests
         public void FunctionTypeTwoStoresAnOrderPerEntryForItsMachine()
         {
             Common.Mtd.FunctionType = 2;
+            Common.Mtd.PrintBarcode = true;
             using (var form = new frm_WorkOrderAdd())
             {
                 var machines = new List<object>();
@@ -212,13 +213,22 @@ namespace AutoScale.Tests
                 form.EndParmAddWorkOrder += m => machines.Add(m);
                 form.EndAddWorkOrder += () => added++;
                 form.Show();
-                Assert.Empty(Save(form, "FC01", "5"));
+                Assert.Empty(Save(form, "FC01", "5", "C-010"));
                 Assert.Equal(new object[] { 2, 3 }, machines);
                 Assert.Equal(1, added);
             }
+            using (var form = new frm_WorkOrderAdd_B())
+            {
+                form.Show();
+                Assert.Empty(Save(form, "FC01", "5", "C-020"));
+            }
             DataTable orders = Orders();
-            Assert.Equal(new[] { 2L, 3L }, orders.AsEnumerable().Select(r => r.Field<long>("MachineCode")));
-            Assert.Equal(new[] { 7.5, 5.0 }, orders.AsEnumerable().Select(r => Convert.ToDouble(r["OrderWeight"])));
+            Assert.Equal(new[] { 2L, 3L, 2L, 3L }, orders.AsEnumerable().Select(r => r.Field<long>("MachineCode")));
+            Assert.Equal(new[] { 7.5, 5.0, 7.5, 5.0 }, orders.AsEnumerable().Select(r => Convert.ToDouble(r["OrderWeight"])));
+            // each order keeps the customer order no., the formula A and the authority of its dialog
+            Assert.Equal(new[] { "C-010", "C-010", "C-020", "C-020" }, orders.AsEnumerable().Select(r => r.Field<string>("CusWorkOrderNo")));
+            Assert.Equal(new[] { "F1", "F1", "F1A", "F1A" }, orders.AsEnumerable().Select(r => r.Field<string>("FormulaGUIDA")));
+            Assert.Equal(new[] { "1", "1", "0", "0" }, orders.AsEnumerable().Select(r => r.Field<string>("Authority")));
         }
 
         [Fact]

@@ -265,9 +265,12 @@ namespace AutoScale.Forms
                             FormDate2 = dtpDate.Value.Date,
                             ProductNo = this.txtFormulaCode.Text.Trim(),
                             FormulaGUID = this.txtFormulaCode.Tag.ToString(),
+                            FormulaGUIDA = this.txtFormulaCode.Tag.ToString(),
                             OrderBatchNum = int.Parse(this.txtBatch.Text.Trim()),
                             MachineID = int.Parse(Common.Mtd.MachineID),
-                            MachineCode = int.Parse(dgvr.Cells["MachineCode2"].Value.ToString())
+                            MachineCode = int.Parse(dgvr.Cells["MachineCode2"].Value.ToString()),
+                            CusWorkOrderNo = this.txtCusWorkNo.Text.Trim(),
+                            Authority = "1"
                         };
                         // Each ingredient row becomes its own order for the machine in
                         // MachineCode2, weighted by that row's weight only, and listeners hear

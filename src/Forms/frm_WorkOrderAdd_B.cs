@@ -298,6 +298,9 @@ namespace AutoScale.Forms
                         n.OrderWeight = n.OrderBatchNum * decimal.Parse(row.Cells["MaterialWeight"].Value.ToString()) / micro;
                         n.MachineID = int.Parse(Mtd.MachineID);
                         n.MachineCode = int.Parse(row.Cells["MachineCode2"].Value.ToString());
+                        n.Authority = "0";
+                        n.FormulaGUIDA = txtFormulaCodeA.Tag.ToString();
+                        n.CusWorkOrderNo = txtCusWorkNo.Text.Trim();
                         bll.AddWorkOrder(n);
                         if (EndParmAddWorkOrder != null) this.EndParmAddWorkOrder(n.MachineCode);
                     }
