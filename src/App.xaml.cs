@@ -68,7 +68,7 @@ namespace AutoScale
                 //是否开启节假日模式：Y-进入节假日模式；N-正常模式
                 Common.Mtd.IsHoliday = ConfigurationManager.AppSettings["IsHoliday"].ToString() == "Y";
                 //模式文件地址：（假如设为d:\\file，PC中建议就在D:\盘创建File目录）
-                Common.Mtd.ImportPath = (ConfigurationManager.AppSettings["ImportPath"] == null || string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["ImportPath"].ToString())) ? "D\\File" : ConfigurationManager.AppSettings["ImportPath"].ToString().Trim();
+                Common.Mtd.ImportPath = (ConfigurationManager.AppSettings["ImportPath"] == null || string.IsNullOrWhiteSpace(ConfigurationManager.AppSettings["ImportPath"].ToString())) ? "D:\\File" : ConfigurationManager.AppSettings["ImportPath"].ToString().Trim();
                 //IntegratedDbMode，打印数据库集成模式，Y-开始使用全部数据写在MES数据库
                 Common.Mtd.IntegratedDbMode = ConfigurationManager.AppSettings["IntegratedDbMode"].ToString() == "Y";
                 //EmptyBucketCheckScaleMode，空桶检测模式，1-不启用；100-移除空桶；201-观察上传空桶重量；301-move empty bucket and upload empty bunket weight ;401 -CIM确认模式，不用升级
@@ -186,9 +186,9 @@ namespace AutoScale
                         {
                             //启动数据库服务
                             SVC_DB.Start();
-                            // This loop has no time limit. A service that never reaches Running
-                            // holds startup here and polls once a second.
-                            while (SVC_DB.Status != ServiceControllerStatus.Running)
+                            // Polls once a second for at most 60 seconds; then startup goes on,
+                            // whether or not the service is Running.
+                            for (int i = 0; i < 60 && SVC_DB.Status != ServiceControllerStatus.Running; i++)
                             {
                                 //线程等待1秒
                                 System.Threading.Thread.Sleep(1000);
