@@ -24,11 +24,11 @@ namespace AutoScale
         {
             try
             {
-                bool Verfication; //创建并验证Mutex对象
-                // Verfication comes back false when another process already holds or created the
+                bool Verification; //创建并验证Mutex对象
+                // Verification comes back false when another process already holds or created the
                 // mutex named "AutoScale". That is how a second copy is detected.
-                mutex = new System.Threading.Mutex(true, "AutoScale", out Verfication); // 参数2：mutex名称
-                if (Verfication == false)
+                mutex = new System.Threading.Mutex(true, "AutoScale", out Verification); // 参数2：mutex名称
+                if (Verification == false)
                 {
                     MessageBox.Show("程序已打开", "", MessageBoxButton.OK, MessageBoxImage.Hand);
                     // Environment.Exit ends the process at once, so none of the later startup
@@ -167,18 +167,18 @@ namespace AutoScale
                     }
                     // The service is looked up in the installed list before its Status is read.
                     // Reading Status on a service that does not exist throws.
-                    bool isSvcExit = false;
+                    bool isSvcExist = false;
                     //是否存在该服务
                     ServiceController[] services = ServiceController.GetServices();
                     foreach (ServiceController ScoItem in services)
                     {
                         if (ScoItem.ServiceName == SVC_DB.ServiceName)
                         {
-                            isSvcExit = true;
+                            isSvcExist = true;
                             break;
                         }
                     }
-                    if (isSvcExit)
+                    if (isSvcExist)
                     {
                         SVC_DB.Refresh();
                         //如果该服务没启动
@@ -233,7 +233,6 @@ namespace AutoScale
                 }
                 // Setting StartupUri inside the Startup handler still decides the first window,
                 // because WPF opens it after this handler returns.
-                Application __app = Application.Current;
                 //加载不同的启动界面
                 switch (Common.Mtd.FunctionType)
                 {
@@ -241,13 +240,13 @@ namespace AutoScale
                     // 0, set a start screen. Every other combination leaves StartupUri unset.
                     case 0://pretreatment
                         if (Common.Mtd.CommType == 0)//串口Gem:CommType：是否1=Modbus，0=GEM通讯
-                            __app.StartupUri = new System.Uri("AutoFlowMachine.xaml", UriKind.RelativeOrAbsolute);
+                            StartupUri = new System.Uri("AutoFlowMachine.xaml", UriKind.RelativeOrAbsolute);
                         else if (Common.Mtd.CommType == 2)//MTBS
-                            __app.StartupUri = new System.Uri("AutoFlowMachine_MTBS.xaml", UriKind.RelativeOrAbsolute);
+                            StartupUri = new System.Uri("AutoFlowMachine_MTBS.xaml", UriKind.RelativeOrAbsolute);
                         break;
                     case 1:// box tubing
                         if(Common.Mtd.CommType ==0)
-                            __app.StartupUri = new System.Uri("AutoFlowMachine.xaml", UriKind.RelativeOrAbsolute);
+                            StartupUri = new System.Uri("AutoFlowMachine.xaml", UriKind.RelativeOrAbsolute);
                         break;
                 }
                 //设置空桶移除参数开关，防止离线下重复操作（移除空桶的情况退出系统，会导致空桶移除参数一直打开，无法补料）;
