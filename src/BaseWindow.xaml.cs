@@ -472,7 +472,7 @@ namespace AutoScale
                         frm_MachineVATParameters frm_MachineVATParameterss = new frm_MachineVATParameters();
                         // Saved parameters go to the virtual handler, so only a derived window
                         // that overrides it acts on them.
-                        frm_MachineVATParameterss.SaveParams += ffrm_MachineVATParameters_SaveParams;
+                        frm_MachineVATParameterss.SaveParams += frm_MachineVATParameters_SaveParams;
                         frm_MachineVATParameterss.ShowDialog();
                         break;
                     #endregion
@@ -536,7 +536,7 @@ namespace AutoScale
         /// <summary>
         /// Receives parameters saved from the M060 dialog. The base ignores them.
         /// </summary>
-        protected virtual void ffrm_MachineVATParameters_SaveParams(MachineVATParametersModel MachineVATParameter)
+        protected virtual void frm_MachineVATParameters_SaveParams(MachineVATParametersModel MachineVATParameter)
         {
             
         }
