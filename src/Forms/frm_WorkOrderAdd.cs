@@ -31,7 +31,7 @@ namespace AutoScale.Forms
 
         private void frm_WorkOrderAdd_Load(object sender, EventArgs e)
         {
-            BingCombox();
+            BindComboBox();
             // ValueMember is set before DataSource so that SelectedValue returns GroupNo when
             // binding raises SelectedIndexChanged.
             this.cmbFormulaGroup.ValueMember = "GroupNo";
@@ -59,15 +59,15 @@ namespace AutoScale.Forms
             }
 
             UserAuthority.BLL.B_Api api_bll = new UserAuthority.BLL.B_Api();
-            List<AuthModel> list2 = api_bll.GetAuthByMenuNo("M010");;
+            List<AuthModel> authList = api_bll.GetAuthByMenuNo("M010");
             // Hiding the grid keeps its rows, so the save checks still read the ingredients.
-            if (list2.Where(w => w.AuthNo == "FD").Count() == 0)  //无权限查看配方详情
+            if (authList.Where(w => w.AuthNo == "FD").Count() == 0)  //无权限查看配方详情
             {
                 dgvFormulaEntry.Visible = false;
             }
         }
 
-        private void BingCombox()
+        private void BindComboBox()
         {
             B_WordBank wdBll = new B_WordBank();
             this.cmb1.DisplayMember = "WordName";
@@ -95,8 +95,8 @@ namespace AutoScale.Forms
                 }
                 else if (UserAuthority.Common.Mtd.UserName.ToUpper() == "DEMOUSER")
                 {
-                    // cmb1 is visible only for this user, and BingCombox fills it before the first
-                    // BindFormula, so it has a value here.
+                    // cmb1 is visible only for this user, and BindComboBox fills it before the
+                    // first BindFormula, so it has a value here.
                     strAuthority = this.cmb1.SelectedValue.ToString();
                 }
                 else
@@ -119,7 +119,7 @@ namespace AutoScale.Forms
 
         private void txtFormula_TextChanged(object sender, EventArgs e)
         {
-            string strwhere = txtFormula.Text.Trim().ToString();
+            string strwhere = txtFormula.Text.Trim();
 
             if (string.IsNullOrEmpty(strwhere))
             {
@@ -188,7 +188,7 @@ namespace AutoScale.Forms
             try
             {
                 Common.Mtd mtd = new Common.Mtd();
-                if (!mtd.isPosNum(txtBatch.Text.Trim().ToString()))
+                if (!mtd.isPosNum(txtBatch.Text.Trim()))
                 {
                     // Messages come from the language table, with the built-in text used when the
                     // key is missing.
