@@ -65,8 +65,8 @@ namespace AutoScale.Forms
             }
 
             // 如果没有FD权限，则隐藏配方原料表格
-            B_Api B_Api = new B_Api();
-            var authList = B_Api.GetAuthByMenuNo("M010");
+            B_Api api_bll = new B_Api();
+            var authList = api_bll.GetAuthByMenuNo("M010");
             // Without FD rights on M010, the grid is only hidden. It is still bound, so the
             // ingredient-count check on save still uses its rows.
             if (authList.Where(w => w.AuthNo == "FD").Count() <= 0)
@@ -77,7 +77,7 @@ namespace AutoScale.Forms
         #endregion frm_WorkOrderAdd_Load 加载事件
 
 
-        #region BindMachine 参照加载事件
+        #region BindFormula 参照加载事件
         /// <summary>
         /// 参照加载事件
         /// </summary>
@@ -90,13 +90,13 @@ namespace AutoScale.Forms
                 // group.
                 if (cmbFormulaGroup.Items.Count > 0 && cmbFormulaGroup.SelectedIndex > 0)
                     FormulaGroup = cmbFormulaGroup.SelectedValue.ToString();
-                string active = "0";
+                string authority = "0";
 
                 B_Formula Bll = new B_Formula();
                 dgvFormula.AutoGenerateColumns = false;
-                // When formulas need verification, GetFormula2 is used, and the active flag is not
+                // When formulas need verification, GetFormula2 is used, and the authority is not
                 // passed.
-                dtFormula = Mtd.FormulaNeedVerify ? Bll.GetFormula2(FormulaGroup) : Bll.GetFormula(FormulaGroup, active);
+                dtFormula = Mtd.FormulaNeedVerify ? Bll.GetFormula2(FormulaGroup) : Bll.GetFormula(FormulaGroup, authority);
                 dgvFormula.DataSource = dtFormula;
             }
             catch (Exception ex)
@@ -104,7 +104,7 @@ namespace AutoScale.Forms
                 MessageBox.Show(ex.Message);
             }
         }
-        #endregion BindMachine 参照加载事件
+        #endregion BindFormula 参照加载事件
 
 
         #region txtFormula 参照搜索筛选
@@ -115,7 +115,7 @@ namespace AutoScale.Forms
         /// <param name="e"></param>
         private void txtFormula_TextChanged(object sender, EventArgs e)
         {
-            string filter = txtFormula.Text.Trim().ToString();
+            string filter = txtFormula.Text.Trim();
 
             if (string.IsNullOrEmpty(filter))
             {
@@ -151,16 +151,16 @@ namespace AutoScale.Forms
         /// <param name="e"></param>
         private void dgvFormula_SelectionChanged(object sender, EventArgs e)
         {
-            FormulaEntryParamModel n = new FormulaEntryParamModel();
+            FormulaEntryParamModel dModel = new FormulaEntryParamModel();
             // Cleared before the selection check, so no code from an earlier row stays when
             // nothing is selected.
             txtFormulaCode.Clear();
 
             if (dgvFormula.SelectedRows.Count > 0)
             {
-                n.MFormulaGUID = dgvFormula.SelectedRows[0].Cells["FGUID"].Value.ToString();
-                n.FormulaCode = dgvFormula.SelectedRows[0].Cells["FormulaCode"].Value.ToString();
-                n.FormulaVersion = dgvFormula.SelectedRows[0].Cells["FormulaVersion"].Value.ToString();
+                dModel.MFormulaGUID = dgvFormula.SelectedRows[0].Cells["FGUID"].Value.ToString();
+                dModel.FormulaCode = dgvFormula.SelectedRows[0].Cells["FormulaCode"].Value.ToString();
+                dModel.FormulaVersion = dgvFormula.SelectedRows[0].Cells["FormulaVersion"].Value.ToString();
                 // Stored on the batch box for the single-order weight calculation on save.
                 txtBatch.Tag = dgvFormula.SelectedRows[0].Cells["MaterialTotalWeight"].Value.ToString();
 
@@ -168,14 +168,14 @@ namespace AutoScale.Forms
                 txtFormulaCodeA.Tag = dgvFormula.SelectedRows[0].Cells["GUIDA"].Value.ToString();
             }
 
-            txtFormulaCode.Tag = n.MFormulaGUID;
-            txtFormulaCode.Text = n.FormulaCode+n.FormulaVersion;
+            txtFormulaCode.Tag = dModel.MFormulaGUID;
+            txtFormulaCode.Text = dModel.FormulaCode+dModel.FormulaVersion;
 
             try
             {
                 B_WorkOrder Bll = new B_WorkOrder();
                 dgvFormulaEntry.AutoGenerateColumns = false;
-                dgvFormulaEntry.DataSource = Bll.GetFormulaEntry(n.MFormulaGUID);
+                dgvFormulaEntry.DataSource = Bll.GetFormulaEntry(dModel.MFormulaGUID);
                 dgvFormulaEntry.ClearSelection();
 
                 dgvFormulaEntryA.AutoGenerateColumns = false;
@@ -202,11 +202,11 @@ namespace AutoScale.Forms
                 Mtd mtd = new Mtd();
 
                 // This check must pass before the int.Parse calls on the batch text further down.
-                if (!mtd.isPosNum(txtBatch.Text.Trim().ToString()))
+                if (!mtd.isPosNum(txtBatch.Text.Trim()))
                 {
                     System.Data.DataRow[] rowLang = dtLang.Select("ControlName='W0120'");
-                    string Languagemsg3 = rowLang.Length > 0 ? rowLang[0]["ControlText"].ToString() : "批数格式必须为数字格式";
-                    MessageBox.Show(Languagemsg3);
+                    string strText = rowLang.Length > 0 ? rowLang[0]["ControlText"].ToString() : "批数格式必须为数字格式";
+                    MessageBox.Show(strText);
                     txtBatch.Focus();
                     txtBatch.SelectAll();
                     return;
@@ -252,8 +252,8 @@ namespace AutoScale.Forms
                     && (Mtd.FunctionType != 3 || (Mtd.MachineType == 99 && Mtd.FunctionType == 3 && Mtd.MSBucket)))
                 {
                     System.Data.DataRow[] rowLang = dtLang.Select("ControlName='W0753'");
-                    string Languagemsg3 = rowLang.Length > 0 ? rowLang[0]["ControlText"].ToString() : "配方中至少包含一个微磅原料";
-                    MessageBox.Show(Languagemsg3);
+                    string strText = rowLang.Length > 0 ? rowLang[0]["ControlText"].ToString() : "配方中至少包含一个微磅原料";
+                    MessageBox.Show(strText);
                     txtBatch.Focus();
                     txtBatch.SelectAll();
                     return;
@@ -272,8 +272,8 @@ namespace AutoScale.Forms
                 if (dgvFormulaEntry.RowCount == 0)
                 {
                     System.Data.DataRow[] rowLang = dtLang.Select("ControlName='W0973'");
-                    string Languagemsg3 = rowLang.Length > 0 ? rowLang[0]["ControlText"].ToString() : "配方中至少包含一种原料";
-                    MessageBox.Show(Languagemsg3);
+                    string strText = rowLang.Length > 0 ? rowLang[0]["ControlText"].ToString() : "配方中至少包含一种原料";
+                    MessageBox.Show(strText);
                     return;
                 }
 
@@ -290,39 +290,39 @@ namespace AutoScale.Forms
                 {
                     foreach (DataGridViewRow row in dgvFormulaEntry.Rows)
                     {
-                        WorkOrderModel n = new WorkOrderModel();
-                        n.FormDate2 = dtpDate.Value.Date;
-                        n.ProductNo = txtFormulaCode.Text.Trim();
-                        n.FormulaGUID = txtFormulaCode.Tag.ToString();
-                        n.OrderBatchNum = int.Parse(txtBatch.Text.Trim());
-                        n.OrderWeight = n.OrderBatchNum * decimal.Parse(row.Cells["MaterialWeight"].Value.ToString()) / micro;
-                        n.MachineID = int.Parse(Mtd.MachineID);
-                        n.MachineCode = int.Parse(row.Cells["MachineCode2"].Value.ToString());
-                        n.Authority = "0";
-                        n.FormulaGUIDA = txtFormulaCodeA.Tag.ToString();
-                        n.CusWorkOrderNo = txtCusWorkNo.Text.Trim();
-                        bll.AddWorkOrder(n);
-                        if (EndParmAddWorkOrder != null) this.EndParmAddWorkOrder(n.MachineCode);
+                        WorkOrderModel lModel = new WorkOrderModel();
+                        lModel.FormDate2 = dtpDate.Value.Date;
+                        lModel.ProductNo = txtFormulaCode.Text.Trim();
+                        lModel.FormulaGUID = txtFormulaCode.Tag.ToString();
+                        lModel.OrderBatchNum = int.Parse(txtBatch.Text.Trim());
+                        lModel.OrderWeight = lModel.OrderBatchNum * decimal.Parse(row.Cells["MaterialWeight"].Value.ToString()) / micro;
+                        lModel.MachineID = int.Parse(Mtd.MachineID);
+                        lModel.MachineCode = int.Parse(row.Cells["MachineCode2"].Value.ToString());
+                        lModel.Authority = "0";
+                        lModel.FormulaGUIDA = txtFormulaCodeA.Tag.ToString();
+                        lModel.CusWorkOrderNo = txtCusWorkNo.Text.Trim();
+                        bll.AddWorkOrder(lModel);
+                        if (EndParmAddWorkOrder != null) this.EndParmAddWorkOrder(lModel.MachineCode);
                     }
                 }
                 else
                 {
-                    WorkOrderModel n = new WorkOrderModel();
-                    n.FormDate2 = dtpDate.Value.Date;
-                    n.ProductNo = txtFormulaCode.Text.Trim();
-                    n.FormulaGUID = txtFormulaCode.Tag.ToString();
-                    n.OrderBatchNum = int.Parse(txtBatch.Text.Trim());
+                    WorkOrderModel lModel = new WorkOrderModel();
+                    lModel.FormDate2 = dtpDate.Value.Date;
+                    lModel.ProductNo = txtFormulaCode.Text.Trim();
+                    lModel.FormulaGUID = txtFormulaCode.Tag.ToString();
+                    lModel.OrderBatchNum = int.Parse(txtBatch.Text.Trim());
                     // txtBatch.Tag holds the formula total weight stored when the row was
                     // selected, so a formula row must be selected before saving.
-                    n.OrderWeight = n.OrderBatchNum * decimal.Parse(txtBatch.Tag.ToString()) / micro;
-                    n.MachineID = int.Parse(Mtd.MachineID);
-                    n.MachineCode = int.Parse(Mtd.MachineID);
-                    n.Authority = "0";
-                    n.FormulaGUIDA = txtFormulaCodeA.Tag.ToString();
-                    n.CusWorkOrderNo = txtCusWorkNo.Text.Trim();
+                    lModel.OrderWeight = lModel.OrderBatchNum * decimal.Parse(txtBatch.Tag.ToString()) / micro;
+                    lModel.MachineID = int.Parse(Mtd.MachineID);
+                    lModel.MachineCode = int.Parse(Mtd.MachineID);
+                    lModel.Authority = "0";
+                    lModel.FormulaGUIDA = txtFormulaCodeA.Tag.ToString();
+                    lModel.CusWorkOrderNo = txtCusWorkNo.Text.Trim();
 
                     // 新建工单
-                    bll.AddWorkOrder(n);
+                    bll.AddWorkOrder(lModel);
                 }
 
                 // Fires once, after all orders are saved, including after every per-machine
