@@ -65,22 +65,22 @@ namespace AutoScale.Forms
                 {
                     frmWaitingBox frm = new frmWaitingBox(delegate
                     {
-                        string sUserName = string.Empty;
+                        string sAuthority = string.Empty;
                         // MANAGER gets "1", SAMPLEUSER and ADMIN get an empty flag, and every
                         // other user gets "0".
                         if (UserAuthority.Common.Mtd.UserGroupNo.ToUpper() == "MANAGER")
                         {
-                            sUserName = "1";
+                            sAuthority = "1";
                         }
                         else if (UserAuthority.Common.Mtd.UserName.ToUpper() != "SAMPLEUSER" && UserAuthority.Common.Mtd.UserGroupNo.ToUpper() != "ADMIN")
                         {
-                            sUserName = "0";
+                            sAuthority = "0";
                         }
                         else
                         {
-                            sUserName = string.Empty;
+                            sAuthority = string.Empty;
                         }
-                        dtRpt = br.GetPrintBarcode(sWo, sDtf, sDtt, sFc, sUserName); 
+                        dtRpt = br.GetPrintBarcode(sWo, sDtf, sDtt, sFc, sAuthority); 
                     });
                     // The task runs off the UI thread, so the grid must be updated through Invoke.
                     dgvWeighing.Invoke((Action)(() =>
@@ -106,9 +106,9 @@ namespace AutoScale.Forms
         {
             try
             {
-                int intI = 0;
+                int intCopies = 0;
                 // Non-numeric input prints nothing and selects the text for retyping.
-                if (int.TryParse(txtPages.Text, out intI))
+                if (int.TryParse(txtPages.Text, out intCopies))
                 {
                     // With no selected row, nothing is printed or logged.
                     if (dgvWeighing.SelectedRows.Count > 0)
@@ -121,7 +121,7 @@ namespace AutoScale.Forms
                         string sFormulaNo = dgvWeighing.SelectedRows[0].Cells["FormulaNo"].Value.ToString();
                         string sFormulaName = dgvWeighing.SelectedRows[0].Cells["FormulaName"].Value.ToString();
                         string sProductNo = dgvWeighing.SelectedRows[0].Cells["ProductNo"].Value.ToString();
-                        string sUserName = string.Empty;
+                        string sAuthority = string.Empty;
                         string sCusWorkOrderNo = dgvWeighing.SelectedRows[0].Cells["CusWorkOrderNo"].Value!=null? dgvWeighing.SelectedRows[0].Cells["CusWorkOrderNo"].Value.ToString():string.Empty;
                         if (!string.IsNullOrWhiteSpace(sCusWorkOrderNo))
                         {
@@ -137,7 +137,7 @@ namespace AutoScale.Forms
                         // Groups A and LEVEL-1 always get flag "1", whatever the row holds.
                         if (UserAuthority.Common.Mtd.UserGroupNo.ToUpper() == "A" || UserAuthority.Common.Mtd.UserGroupNo.ToUpper() == "LEVEL-1")
                         {
-                            sUserName = "1";
+                            sAuthority = "1";
                         }
                         else
                         {
@@ -145,16 +145,16 @@ namespace AutoScale.Forms
                             // flag "0", and anything else selects "1".
                             if (string.IsNullOrWhiteSpace(dgvWeighing.SelectedRows[0].Cells["FormulaNameA"].Value.ToString()))
                             {
-                                sUserName = "0";
+                                sAuthority = "0";
                             }
                             else
                             {
-                                sUserName = "1";
+                                sAuthority = "1";
                             }
                         }
                         // Materials are looked up by the grid's own work order number, not the
                         // customer-derived one built above.
-                        DataTable dt= br.GetMaterialName(dgvWeighing.SelectedRows[0].Cells["WorkOrderNo"].Value.ToString(), sUserName);
+                        DataTable dt= br.GetMaterialName(dgvWeighing.SelectedRows[0].Cells["WorkOrderNo"].Value.ToString(), sAuthority);
                         List<string> lt = new List<string>();
                         foreach (DataRow item in dt.Rows)
                         {
@@ -165,12 +165,12 @@ namespace AutoScale.Forms
                         string materialStr= string.Join(" ", lt.ToArray());
 
                         ArrayList mlog = new ArrayList();
-                        mlog.Add(string.Format("条码补印条码:{0}工单号:{1}批次:{2}配方名称:{3}配方编号:{4}产品编号:{5}批次重量:{6}时间:{7}份数{8}",sBarcode,sWorkOrderNo,sBatch,sFormulaName,sFormulaNo,sProductNo,sBatchWeight,sWeighingTime, intI));
+                        mlog.Add(string.Format("条码补印条码:{0}工单号:{1}批次:{2}配方名称:{3}配方编号:{4}产品编号:{5}批次重量:{6}时间:{7}份数{8}",sBarcode,sWorkOrderNo,sBatch,sFormulaName,sFormulaNo,sProductNo,sBatchWeight,sWeighingTime, intCopies));
                         // The reprint is logged before any label prints, so it is recorded even
                         // when printing throws or the copy count is zero or negative.
                         Log.GetIns().WriteReadmeLog(mlog, Log.LogType.Barcode, "PrintBarcode");
                         // Prints one label per copy. A count of zero or less prints nothing.
-                        for (int j = 1; j <= intI; j++)
+                        for (int j = 1; j <= intCopies; j++)
                         {
                             barcodePrinter.PrintBarcode(sBarcode, sWorkOrderNo, sBatch, sFormulaName, sFormulaNo, sProductNo, sBatchWeight, sWeighingTime, materialStr);
                         }
