@@ -67,18 +67,15 @@ namespace AutoScale.Business.Common.SystemClass
                                 // Every schedule entry with this order number is updated, not just
                                 // the first. Each gets the completion state decided above, not the
                                 // raw argument.
-                                if (MicroScale.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).WorkOrderNo == WorkOrderNo)
+                                if (MicroScale.qScaleSchedulingModels.ElementAt(i).WorkOrderNo == WorkOrderNo)
                                 {
-                                    MicroScale.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).Batch = Batch;
-                                    MicroScale.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).isComplete = MicroScale.listWorkCommandModels[0].isComplete;
+                                    MicroScale.qScaleSchedulingModels.ElementAt(i).Batch = Batch;
+                                    MicroScale.qScaleSchedulingModels.ElementAt(i).isComplete = MicroScale.listWorkCommandModels[0].isComplete;
                                 }
                             }
 
 
                             rs = true;
-                        }
-                        else
-                        {
                         }
                     }
                 }

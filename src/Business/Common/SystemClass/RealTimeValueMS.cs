@@ -60,7 +60,7 @@ namespace AutoScale.Business.Common.SystemClass
                 {
                     if (WorkOrderNo == MicroScalePCMS.listWorkCommandModels[0].WorkOrderNo)
                     {
-                        // Example with CurrentBatch 3 and Batch 10: a report of 2 returns at once,
+                        // Example with CurrentBatch 3 and Batch 10: a report of 2 changes nothing,
                         // 5 keeps the caller's isComplete, and 10 or more forces complete.
                         if (MicroScalePCMS.listWorkCommandModels[0].CurrentBatch <= Batch)
                         {
@@ -79,16 +79,12 @@ namespace AutoScale.Business.Common.SystemClass
                             {
                                 // All schedule entries with this order number receive the batch
                                 // and the completion state decided above.
-                                if (MicroScalePCMS.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).WorkOrderNo == WorkOrderNo)
+                                if (MicroScalePCMS.qScaleSchedulingModels.ElementAt(i).WorkOrderNo == WorkOrderNo)
                                 {
-                                    MicroScalePCMS.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).Batch = Batch;
-                                    MicroScalePCMS.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).isComplete = MicroScalePCMS.listWorkCommandModels[0].isComplete;
+                                    MicroScalePCMS.qScaleSchedulingModels.ElementAt(i).Batch = Batch;
+                                    MicroScalePCMS.qScaleSchedulingModels.ElementAt(i).isComplete = MicroScalePCMS.listWorkCommandModels[0].isComplete;
                                 }
                             }
-                        }
-                        else
-                        {
-                            return;
                         }
                     }
                 }

@@ -64,16 +64,12 @@ namespace AutoScale.Business.Common.SystemClass
                             {
                                 // Matching schedule entries copy the completion state decided
                                 // above, not the isComplete argument.
-                                if (MicroScale_2412.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).WorkOrderNo == WorkOrderNo)
+                                if (MicroScale_2412.qScaleSchedulingModels.ElementAt(i).WorkOrderNo == WorkOrderNo)
                                 {
-                                    MicroScale_2412.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).Batch = Batch;
-                                    MicroScale_2412.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).isComplete = MicroScale_2412.listWorkCommandModels[0].isComplete;
+                                    MicroScale_2412.qScaleSchedulingModels.ElementAt(i).Batch = Batch;
+                                    MicroScale_2412.qScaleSchedulingModels.ElementAt(i).isComplete = MicroScale_2412.listWorkCommandModels[0].isComplete;
                                 }
                             }
-                        }
-                        else
-                        {
-                            return;
                         }
                     }
                 }

@@ -57,7 +57,7 @@ namespace AutoScale.Business.Common.SystemClass
                 {
                     if (WorkOrderNo == MicroScale_2412PCMS.listWorkCommandModels[0].WorkOrderNo)
                     {
-                        // Example with CurrentBatch 3 and Batch 10: 2 returns without change, 5
+                        // Example with CurrentBatch 3 and Batch 10: 2 changes nothing, 5
                         // keeps the caller's isComplete, and 10 or more forces complete.
                         if (MicroScale_2412PCMS.listWorkCommandModels[0].CurrentBatch <= Batch)
                         {
@@ -76,16 +76,12 @@ namespace AutoScale.Business.Common.SystemClass
                             {
                                 // Every entry with this order number is updated, and each takes
                                 // the completion state decided above.
-                                if (MicroScale_2412PCMS.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).WorkOrderNo == WorkOrderNo)
+                                if (MicroScale_2412PCMS.qScaleSchedulingModels.ElementAt(i).WorkOrderNo == WorkOrderNo)
                                 {
-                                    MicroScale_2412PCMS.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).Batch = Batch;
-                                    MicroScale_2412PCMS.qScaleSchedulingModels.ElementAt<ScaleSchedulingNotify>(i).isComplete = MicroScale_2412PCMS.listWorkCommandModels[0].isComplete;
+                                    MicroScale_2412PCMS.qScaleSchedulingModels.ElementAt(i).Batch = Batch;
+                                    MicroScale_2412PCMS.qScaleSchedulingModels.ElementAt(i).isComplete = MicroScale_2412PCMS.listWorkCommandModels[0].isComplete;
                                 }
                             }
-                        }
-                        else
-                        {
-                            return;
                         }
                     }
                 }
