@@ -72,12 +72,12 @@ namespace AutoScale.Forms
             try
             {
                 //绑定单位列表
-                AutoScale.BLL.B_WordBank id = new AutoScale.BLL.B_WordBank();
+                AutoScale.BLL.B_WordBank wdBll = new AutoScale.BLL.B_WordBank();
                 Units.DisplayMember = "WordName";
                 Units.ValueMember = "WordCode";
                 // The unit list is bound before dgvPN gets its data, so the Units combo column can
                 // map stored codes to names.
-                Units.DataSource = id.GetWords("Units", 3);
+                Units.DataSource = wdBll.GetWords("Units", 3);
                 
                 //绑定原料列表
                 AutoScale.BLL.Forms.B_MaterialAndBucket bll = new BLL.Forms.B_MaterialAndBucket();
@@ -246,10 +246,10 @@ namespace AutoScale.Forms
         {
             try
             {
-                AutoScale.BLL.Forms.B_MaterialAndBucket bllCem = new BLL.Forms.B_MaterialAndBucket();
+                AutoScale.BLL.Forms.B_MaterialAndBucket bll = new BLL.Forms.B_MaterialAndBucket();
                 // dtBucket is replaced on every bind, and saving passes whichever table is
                 // current.
-                dtBucket = bllCem.GetBuckets(Common.Mtd.MachineID);
+                dtBucket = bll.GetBuckets(Common.Mtd.MachineID);
 
                 this.dgvBucket.AutoGenerateColumns = false;
                 this.dgvBucket.DataSource = dtBucket;
@@ -303,8 +303,8 @@ namespace AutoScale.Forms
                     lstTemp.Add(dgvr.Cells["cbPartNo"].Value.ToString());
                 }
 
-                AutoScale.BLL.Forms.B_MaterialAndBucket bllCem = new BLL.Forms.B_MaterialAndBucket();
-                System.Data.DataTable dtStock = bllCem.getBucketStocks();
+                AutoScale.BLL.Forms.B_MaterialAndBucket bll = new BLL.Forms.B_MaterialAndBucket();
+                System.Data.DataTable dtStock = bll.getBucketStocks();
                 string bucketNo = string.Empty;
                 string partNo = string.Empty;
                 foreach (DataGridViewRow dr in dgvBucket.Rows)
@@ -336,9 +336,9 @@ namespace AutoScale.Forms
                 // The assignments are saved before the stock update. The stock update runs only
                 // when a prompt was shown and accepted, so a save with no displaced stock leaves
                 // stock rows untouched.
-                bllCem.SaveBuckets(dtBucket, dgvBucket);
+                bll.SaveBuckets(dtBucket, dgvBucket);
                 if (!string.IsNullOrWhiteSpace(ErrorMessage))
-                    bllCem.uptBucketStocks(dtBucket);
+                    bll.uptBucketStocks(dtBucket);
 
                 // Subscribers are notified, and the shared callback runs, only after a successful
                 // save; the grid is reloaded afterwards.
