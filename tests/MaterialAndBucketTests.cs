@@ -111,6 +111,7 @@ namespace AutoScale.Tests
             AddMaterial("M001", "Sulfur");
             AddMaterial("M002", "Zinc");
             AddMaterial("M003", "Wax");
+            AddMaterial("M004", "Talc");
             DbHelper.Execute("UPDATE Buckets SET PartNo='M001' WHERE BucketNo='B01'");
             DbHelper.Execute("INSERT INTO FormulaEntries (FormulaGUID, EntryNo, MaterialNo) VALUES ('F1', 1, 'M002')");
             using (var form = new frm_MaterialAndBucket())
@@ -123,12 +124,13 @@ namespace AutoScale.Tests
                 RightClick(grid, 1);
                 Click(form, "tsmDelete");
                 Assert.Equal(new[] { "执行失败!", "执行失败!" }, dialogs.Messages);
-                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(4, grid.Rows.Count);
 
                 RightClick(grid, 2);
                 Click(form, "tsmDelete");
+                Assert.Equal(new[] { "Sulfur", "Zinc", "Talc" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PartName"].Value));
                 Click(form, "tsmSave");
-                Assert.Equal(new[] { "M001", "M002" }, new BLL.Forms.B_MaterialAndBucket().GetMaterials().AsEnumerable().Select(r => r.Field<string>("PartNo")));
+                Assert.Equal(new[] { "M001", "M002", "M004" }, new BLL.Forms.B_MaterialAndBucket().GetMaterials().AsEnumerable().Select(r => r.Field<string>("PartNo")));
             }
         }
 

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace AutoScale.BLL.Forms
@@ -60,13 +58,10 @@ namespace AutoScale.BLL.Forms
         private void SaveParts(DataTable dtPN, DataGridView dgvPN, string nameColumn)
         {
             EndEdit(dgvPN);
-            // A row taken off the grid is removed; where the grid does not delete the bound row itself
-            // (Mono), the row is only missing from the grid.
-            HashSet<DataRow> shown = new HashSet<DataRow>(dgvPN.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row));
             foreach (DataRow row in dtPN.Rows)
             {
-                if (row.RowState == DataRowState.Deleted || !shown.Contains(row))
-                    DbHelper.Execute("DELETE FROM Materials WHERE id=@id", "@id", row["id", row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]);
+                if (row.RowState == DataRowState.Deleted)
+                    DbHelper.Execute("DELETE FROM Materials WHERE id=@id", "@id", row["id", DataRowVersion.Original]);
                 else if (row.RowState == DataRowState.Modified)
                     DbHelper.Execute("UPDATE Materials SET " + nameColumn + "=@name, UnitBagWeight=@bw, UnitBarcodeWeight=@w, "
                         + "BarcodeFormat=@f, UsefulLife=@l, Notes=@notes WHERE id=@id",

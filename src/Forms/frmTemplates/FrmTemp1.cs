@@ -60,7 +60,9 @@ namespace AutoScale.Forms.frmTemplates
         /// Mono's DataGridView neither shows a combo-box cell's value by the column's DisplayMember nor
         /// starts its drop-down on the cell's value and stores the ValueMember of the item chosen there,
         /// and on a right-click it selects the clicked cell after the form's CellMouseDown handlers have
-        /// run; under Mono every grid on the form gets handlers that do what the grid does on .NET.
+        /// run, and Rows.RemoveAt on a bound grid takes away only the grid's row, not the bound one (so the
+        /// grid is rebuilt, at a position it holds, and the bound row deleted); under Mono every grid on the
+        /// form gets handlers that do what the grid does on .NET.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -115,6 +117,14 @@ namespace AutoScale.Forms.frmTemplates
                     cells.ForEach(c => c.Selected = true);
                     rows.ForEach(r => r.Selected = true);
                 }));
+            };
+            grid.Rows.CollectionChanged += (s, e) =>
+            {
+                CurrencyManager list = grid.DataSource == null ? null : (CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember];
+                if (e.Action != System.ComponentModel.CollectionChangeAction.Remove || list == null || list.Count <= grid.Rows.Count) return;
+                list.Position = Math.Min(list.Position, grid.Rows.Count - 1);
+                list.Refresh();
+                list.RemoveAt(((DataGridViewRow)e.Element).Index);
             };
         }
     }
